@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Ui : MonoBehaviour
+{
+    public void GamePlay()
+    {
+        SceneManager.LoadScene(1);
+    }
+}
