@@ -11,6 +11,7 @@ public class GameTests
     [InlineData("GamePlay;OnTriggerEnter2D Coin 5;OnTriggerEnter2D Coin 25;OnTriggerEnter2D Coin 100;OnTriggerEnter2D Coin 500;OnTriggerEnter2D Stik;GamePlay", ";coins 5 ;coins 30 ;coins 130 ;coins 630 ;menu;coins 630 ")]
     [InlineData("GamePlay;GameOver", ";menu")]
     [InlineData("GamePlay;OnCollisionEnter2D Coin 5;OnCollisionEnter2D Head", ";fuel;Player Outtt;fuel")]
+    [InlineData("GamePlay;GasWork;wait 2;BreakWork;wait 1;DefaultCarSpeed", ";;speed 4 ;;speed 3 ;speed 2 ")]
     [InlineData("GamePlay;wait 1;wait 2", ";car 0.04 camera 5.04;car 0.12 camera 5.12")]
     public void Job(string lines, string expected)
     {

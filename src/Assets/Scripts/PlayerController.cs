@@ -21,7 +21,7 @@ public class PlayerController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-      
+        GameManager.instance.CarSpeed();
     }
     private void FixedUpdate()
     {
